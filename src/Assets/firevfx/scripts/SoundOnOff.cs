@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class SoundOnOff : UnityEngine.MonoBehaviour {
+    public Texture2D soundOn;
+    public Texture2D soundOff;
+    
+    public virtual void Start() {
+    }
+    
+    public virtual void Update() {
+        bool tempVar = true;
+        bool switchVariable = GlobalVar.SoundOn;
+        if (switchVariable == tempVar) {
+            guiTexture.texture = soundOn;
+        } else if (switchVariable == false) {
+            guiTexture.texture = soundOff;
+        }
+        
+        if (Input.GetKeyDown("m")) OnMouseDown();
+    }
+    
+    public virtual void OnMouseDown() {
+        if (GlobalVar.SoundOn) GlobalVar.SoundOn = false; else GlobalVar.SoundOn = true;
+    }
+    
+    public virtual void Main() {
+    }
+}

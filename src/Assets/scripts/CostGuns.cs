@@ -1,0 +1,62 @@
+using UnityEngine;
+
+[System.Serializable]
+public class CostGuns : MonoBehaviour {
+
+	public int cost;						//Стоимость покупки
+	public bool bought;						//Куплено или нет
+
+	public GUIText gunName;					//Имя выбранного оружия
+
+	public void Start ()
+	{
+		guiText.material.color = Color.yellow;
+	}
+
+	public void FixedUpdate ()
+	{
+		int num = GlobalVar.gunStoreNumber;						//Что нажато в магазине 
+		
+		if (num == 1)											//Обработка нажатого
+		{
+			cost = GlobalVar.costGun1;
+			bought = GlobalVar.gunBought01;
+
+			gunName.text = "Beats_1911";
+		}
+		else if (num == 2)
+		{
+			cost = GlobalVar.costGun2;
+			bought = GlobalVar.gunBought02;
+
+			gunName.text = "Colt_45";
+		}
+		else if (num == 3)
+		{
+			cost = GlobalVar.costGun3;
+			bought = GlobalVar.gunBought03;
+
+			gunName.text = "AK_47";
+
+		}
+		else if (num == 4)
+		{
+			cost = GlobalVar.costGun4;
+			bought = GlobalVar.gunBought04;
+
+			gunName.text = "Shootgun";
+		}
+		else if (num == 5)
+		{
+			cost = GlobalVar.costGun5;
+			bought = GlobalVar.gunBought05;
+
+			gunName.text = "Bazoka";
+		}
+
+		if (bought)				guiText.text = "";
+		else					guiText.text = cost + "$";
+
+	}
+
+}
