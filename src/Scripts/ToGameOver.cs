@@ -13,6 +13,12 @@ public class ToGameOver : MonoBehaviour
 		bool die = GlobalVar.Die;
 		if (die)
 		{
+			if (GlobalVar.Killed > GlobalVar.BestKilled)
+			{
+				GlobalVar.BestKilled = GlobalVar.Killed;
+				PlayerPrefs.SetInt("BestKilled", GlobalVar.BestKilled);
+				PlayerPrefs.Save();
+			}
 			Application.LoadLevel("GameOver");
 		}
 	}

@@ -81,6 +81,7 @@ public class Shooting : MonoBehaviour
 			this.muzzleFlash = this.muzzleFlashList[0];
 			this.Ammo = 10;
 			GlobalVar.gunFireRate = 0.2F;
+			GlobalVar.gunDamage = 10 + 2 * GlobalVar.gun1Level;
 			GlobalVar.gunReloadDelay = (int)num;
 			this.shootingSound = this.gunSound[0];
 		}
@@ -91,6 +92,7 @@ public class Shooting : MonoBehaviour
 			this.muzzleFlash = this.muzzleFlashList[1];
 			this.Ammo = 15;
 			GlobalVar.gunFireRate = 0.3F;
+			GlobalVar.gunDamage = 15 + 3 * GlobalVar.gun2Level;
 			GlobalVar.gunReloadDelay = (int)num;
 			this.shootingSound = this.gunSound[1];
 		}
@@ -101,6 +103,7 @@ public class Shooting : MonoBehaviour
 			this.muzzleFlash = this.muzzleFlashList[2];
 			this.Ammo = 30;
 			GlobalVar.gunFireRate = 0.1F;
+			GlobalVar.gunDamage = 10 + 2 * GlobalVar.gun3Level;
 			GlobalVar.gunReloadDelay = 2;
 			this.shootingSound = this.gunSound[2];
 		}
@@ -111,6 +114,7 @@ public class Shooting : MonoBehaviour
 			this.muzzleFlash = this.muzzleFlashList[3];
 			this.Ammo = 10;
 			GlobalVar.gunFireRate = 0.7F;
+			GlobalVar.gunDamage = 40 + 8 * GlobalVar.gun4Level;
 			GlobalVar.gunReloadDelay = 2;
 			this.shootingSound = this.gunSound[3];
 		}
@@ -121,6 +125,7 @@ public class Shooting : MonoBehaviour
 			this.muzzleFlash = this.muzzleFlashList[4];
 			this.Ammo = 1;
 			GlobalVar.gunFireRate = 2f;
+			GlobalVar.gunDamage = 100 + 20 * GlobalVar.gun5Level;
 			GlobalVar.gunReloadDelay = 2;
 			this.shootingSound = this.gunSound[4];
 		}
@@ -397,6 +402,7 @@ public class Shooting : MonoBehaviour
 			this.currentGun = this.gunList[0];
 			this.muzzleFlash = this.muzzleFlashList[0];
 			GlobalVar.gunFireRate = 0.2F;
+			GlobalVar.gunDamage = 10 + 2 * GlobalVar.gun1Level;
 			GlobalVar.gunReloadDelay = (int)num;
 			this.shootingSound = this.gunSound[0];
 			this.posZ = this.gunPosZ[0];
@@ -411,6 +417,7 @@ public class Shooting : MonoBehaviour
 			this.muzzleFlash = this.muzzleFlashList[1];
 			this.Ammo = 15;
 			GlobalVar.gunFireRate = 0.3F;
+			GlobalVar.gunDamage = 15 + 3 * GlobalVar.gun2Level;
 			GlobalVar.gunReloadDelay = (int)num;
 			this.shootingSound = this.gunSound[1];
 			this.posZ = this.gunPosZ[1];
@@ -425,6 +432,7 @@ public class Shooting : MonoBehaviour
 			this.muzzleFlash = this.muzzleFlashList[2];
 			this.Ammo = 30;
 			GlobalVar.gunFireRate = 0.1F;
+			GlobalVar.gunDamage = 10 + 2 * GlobalVar.gun3Level;
 			GlobalVar.gunReloadDelay = 2;
 			this.shootingSound = this.gunSound[2];
 			this.posZ = this.gunPosZ[2];
@@ -439,6 +447,7 @@ public class Shooting : MonoBehaviour
 			this.muzzleFlash = this.muzzleFlashList[3];
 			this.Ammo = 10;
 			GlobalVar.gunFireRate = 0.7F;
+			GlobalVar.gunDamage = 40 + 8 * GlobalVar.gun4Level;
 			GlobalVar.gunReloadDelay = 2;
 			this.shootingSound = this.gunSound[3];
 			this.posZ = this.gunPosZ[3];
@@ -453,6 +462,7 @@ public class Shooting : MonoBehaviour
 			this.muzzleFlash = this.muzzleFlashList[4];
 			this.Ammo = 1;
 			GlobalVar.gunFireRate = 2f;
+			GlobalVar.gunDamage = 100 + 20 * GlobalVar.gun5Level;
 			GlobalVar.gunReloadDelay = 2;
 			this.shootingSound = this.gunSound[4];
 			this.posZ = this.gunPosZ[4];

@@ -135,6 +135,7 @@ public class EnemyMove : UnityEngine.MonoBehaviour {
                     HitDelay = 100;
                     Instantiate(bloodOverlay, Vector3.zero, Quaternion.identity);
                     if (Damage - GlobalVar.armor > 0) GlobalVar.health -= Damage - GlobalVar.armor;
+                    if (GlobalVar.health <= 0) GlobalVar.Die = true;
                 }
             }
         } else {

@@ -33,6 +33,9 @@ public class MoveMove : MonoBehaviour {
 		waitForNextTurn = 200;
 		canSpawn = true;
 		GlobalVar.numberOfZombie = 0;
+		GlobalVar.health = GlobalVar.healthLevel * 100 + 100;
+		GlobalVar.armor = GlobalVar.armorLevel * 5;
+		GlobalVar.Die = false;
 		turn = 1;
 
 		spawnPoints[0] = spawnPointList[0];
