@@ -61,6 +61,19 @@ public sealed class Game : IDisposable
 		return this.Do("show " + name).Split('\n')[0];
 	}
 
+	// Runs a frame at a time until the object's line holds the text, for at most the frames given.
+	public string Until(string name, string text, int frames)
+	{
+		string shown = this.Show(name);
+		for (int i = 0; i < frames && !shown.Contains(text); i++)
+		{
+			this.Do("tick");
+			shown = this.Show(name);
+		}
+		Assert.Contains(text, shown);
+		return shown;
+	}
+
 	public void Dispose()
 	{
 		if (this.process != null && !this.process.HasExited)

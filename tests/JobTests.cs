@@ -1,7 +1,22 @@
+using System;
+using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
+// One test a job of the game, played through the host program's scenes and frames.
 public class JobTests
 {
+	private static int Count(string shown, string name)
+	{
+		return shown.Split('\n').Count(line => line.StartsWith(name + " tag="));
+	}
+
+	private static float Distance(string shown)
+	{
+		Match position = Regex.Match(shown, @"position=\((\S+), (\S+), (\S+)\)");
+		return (float)Math.Sqrt(Enumerable.Range(1, 3).Sum(i => Math.Pow(float.Parse(position.Groups[i].Value), 2)));
+	}
+
 	[Fact]
 	public void SiteLockShowsTheLockAndNoMenu()
 	{
@@ -10,5 +25,193 @@ public class JobTests
 		string shown = game.Do("tick 3", "show");
 		Assert.Contains("SiteLock timeScale=1", shown);
 		Assert.Contains("HostLink: This game has been sitelocked!", shown);
+	}
+
+	[Fact]
+	public void MenuButtonsLoadTheirScenes()
+	{
+		using Game game = new Game();
+		game.Start("MainMenu");
+		Assert.Contains("window.open('http://www.prinedor.example/','_blank')", game.Do("tick", "click PrineDorLogo"));
+		string logo = game.Show("PrineDorLogo");
+		Assert.Contains("scale=(1, 1, 1)", logo);
+		Assert.Contains("clip=buttonClick ", logo);
+		Assert.Contains("Store timeScale=1", game.Do("click StoreButton", "show"));
+		Assert.Contains("MainMenu timeScale=1", game.Do("click MenuButton", "show"));
+		Assert.Contains("Rank timeScale=0", game.Do("click InstructionButton", "click RankButton", "show"));
+		Assert.Contains("MainMenu timeScale=1 lockCursor=False", game.Do("click MenuButton", "show"));
+		Assert.Contains("Level2 timeScale=1", game.Do("click PlayButton", "show"));
+	}
+
+	[Fact]
+	public void InstructionBoardPausesAndCancels()
+	{
+		using Game game = new Game();
+		game.Start("MainMenu");
+		game.Do("tick", "click InstructionButton");
+		Assert.Contains("position=(0, 0, 20)", game.Show("InstructionBoard"));
+		Assert.Contains("MainMenu timeScale=0", game.Do("show"));
+		game.Do("click CancelButton");
+		Assert.Contains("position=(0, 2, 1)", game.Show("InstructionBoard"));
+	}
+
+	[Fact]
+	public void PauseStopsPlayAndResumeGoesOn()
+	{
+		using Game game = new Game();
+		game.Start("Level2");
+		game.Do("tick 50", "key p", "tick");
+		Assert.Contains("Level2 timeScale=0", game.Do("show"));
+		Assert.Contains("position=(0, 0, 30)", game.Show("PauseMenu"));
+		string zombie = game.Show("Zombie01(Clone)");
+		Assert.Equal(zombie, game.Do("tick 50", "show Zombie01(Clone)").Split('\n')[0]);
+		game.Do("click ResumeButton");
+		Assert.Contains("Level2 timeScale=1", game.Do("show"));
+		Assert.Contains("position=(0, 1, 30)", game.Show("PauseMenu"));
+		Assert.Contains("position=(0, 3, 20)", game.Show("InstructionBoard"));
+		Assert.NotEqual(zombie, game.Do("tick 50", "show Zombie01(Clone)").Split('\n')[0]);
+		Assert.Contains("Level2 timeScale=0", game.Do("click PauseButton", "show"));
+	}
+
+	[Fact]
+	public void SoundTogglesByKeyAndClick()
+	{
+		using Game game = new Game();
+		game.Start("MainMenu");
+		game.Do("tick", "key m", "tick 2");
+		Assert.Contains("texture=soundOff", game.Show("SoundButton"));
+		Assert.Contains("mute=True", game.Show("Music"));
+		game.Do("click SoundButton", "tick");
+		Assert.Contains("texture=soundOn", game.Show("SoundButton"));
+		Assert.Contains("mute=False", game.Show("Music"));
+	}
+
+	[Fact]
+	public void ProgressComesBackAfterARestart()
+	{
+		using Game game = new Game();
+		game.Saved("money 60000");
+		game.Start("MainMenu");
+		game.Do("click StoreButton", "tick", "click RightArrow", "tick 2", "click BuyButton", "tick", "click BuyButton", "tick 2", "click PlusGun", "tick", "click PlusArmor");
+		game.Quit();
+		game.Start("MainMenu");
+		string shown = game.Do("click StoreButton", "tick 2", "show");
+		Assert.Contains("MoneyUI: 48000$", shown);
+		Assert.Contains("GunName: Colt_45", shown);
+		Assert.Contains("BuyButton: Equiped2D", shown);
+		Assert.Contains("CostUpGun: 4000$", shown);
+		Assert.Contains("CostUpArmor: 10000$", shown);
+	}
+
+	[Fact]
+	public void ResetWipesEverythingSaved()
+	{
+		using Game game = new Game();
+		game.Saved("money 1000", "healthLevel 2", "gun1Level 3", "gunBought02Boolean 1", "gunNumber 2");
+		game.Start("Store");
+		game.Do("tick", "click ResetButton", "tick 2");
+		game.Quit();
+		game.Start("Store");
+		string shown = game.Do("tick 2", "show");
+		Assert.Contains("MoneyUI: 0$", shown);
+		Assert.Contains("GunName: Beats_1911", shown);
+		Assert.Contains("BuyButton: Equiped2D", shown);
+		Assert.Contains("CostUpGun: 800$", shown);
+		Assert.Contains("CostUpHealth: 5000$", shown);
+		Assert.Contains("BuyButton: BuyGrey", game.Do("click RightArrow", "tick 2", "show"));
+	}
+
+	[Fact]
+	public void ArrowsStepThroughTheGunsAndWrap()
+	{
+		using Game game = new Game();
+		game.Start("Store");
+		string shown = game.Do("tick", "click LeftArrow", "tick 2", "show");
+		Assert.Contains("GunName: Bazoka", shown);
+		Assert.Contains("CostGun: 50000$", shown);
+		string bazoka = game.Show("Bazoka");
+		Assert.Contains("active=True", bazoka);
+		Assert.NotEqual(bazoka, game.Do("tick", "show Bazoka").Split('\n')[0]);
+		Assert.Contains("active=False", game.Show("Beats_1911"));
+		shown = game.Do("click RightArrow", "tick 2", "show");
+		Assert.Contains("GunName: Beats_1911", shown);
+		Assert.Contains("CostGun: \n", shown);
+		Assert.Contains("active=False", game.Show("Bazoka"));
+		Assert.Contains("CostGun: 5000$", game.Do("click RightArrow", "tick 2", "show"));
+	}
+
+	[Fact]
+	public void BuyingTakesThePriceAndEquipSetsTheGunForPlay()
+	{
+		using Game game = new Game();
+		game.Saved("money 19000");
+		game.Start("Store");
+		Assert.Contains("BuyButton: BuyGreen", game.Do("tick", "click RightArrow", "tick 2", "show"));
+		string shown = game.Do("click BuyButton", "tick", "show");
+		Assert.Contains("BuyButton: EquipGreen", shown);
+		Assert.Contains("MoneyUI: 14000$", shown);
+		Assert.Contains("BuyButton: Equiped2D", game.Do("click BuyButton", "tick", "show"));
+		shown = game.Do("click RightArrow", "tick 2", "click BuyButton", "tick", "show");
+		Assert.Contains("BuyButton: BuyGrey", shown);
+		Assert.Contains("MoneyUI: 14000$", shown);
+		Assert.Contains("Ammo: 15", game.Do("click PlayButton", "tick", "show"));
+		Assert.Contains("active=True", game.Show("Colt_45"));
+	}
+
+	[Fact]
+	public void GunUpgradesCostMoreAndHitHarder()
+	{
+		using Game game = new Game();
+		game.Saved("money 1000");
+		game.Start("Store");
+		string shown = game.Do("tick 2", "show");
+		Assert.Contains("CostUpGun: 800$", shown);
+		Assert.Contains("PlusGun: plusGreen", shown);
+		shown = game.Do("click PlusGun", "tick 2", "show");
+		Assert.Contains("MoneyUI: 200$", shown);
+		Assert.Contains("CostUpGun: 1600$", shown);
+		Assert.Contains("Lv1: yellowStar", shown);
+		Assert.Contains("Lv2: blackStar", shown);
+		Assert.Contains("Not enough money", game.Do("click PlusGun"));
+		Assert.Contains("clip=buttonClickFail", game.Show("PlusGun"));
+		Assert.Contains("MoneyUI: 200$", game.Do("tick", "show"));
+		Assert.Contains("40\n", game.Do("click PlayButton", "tick 10", "fire", "tick", "hit Zombie01(Clone)"));
+		Assert.Contains("28\n", game.Do("tick 10", "fire", "tick", "hit Zombie01(Clone)"));
+		game.Quit();
+
+		game.Saved("gun1Level 5");
+		game.Start("Store");
+		shown = game.Do("tick 2", "show");
+		Assert.Contains("CostUpGun: Max level", shown);
+		Assert.Contains("PlusGun: none", shown);
+	}
+
+	[Fact]
+	public void CharacterUpgradesCostMoreAndShowInPlay()
+	{
+		using Game game = new Game();
+		game.Saved("money 16000", "restoreLevel 5");
+		game.Start("MainMenu");
+		string shown = game.Do("click StoreButton", "tick 2", "show");
+		Assert.Contains("CostUpHealth: 5000$", shown);
+		Assert.Contains("CostUpRestore: Level max", shown);
+		shown = game.Do("click PlusHealth", "tick 2", "show");
+		Assert.Contains("CostUpHealth: 10000$", shown);
+		Assert.Contains("MoneyUI: 11000$", shown);
+		Assert.Contains("Not enough money", game.Do("click PlusHealth", "tick 2", "click PlusHealth"));
+		Assert.Contains("MoneyUI: 1000$", game.Do("tick", "show"));
+		Assert.Contains("CostUpHealth: 20000$", game.Do("show"));
+		string stars = game.Do("show Lv2");
+		Assert.Contains("tag=HealthStar active=True position=(0, 0, 0) angles=(0, 0, 0) scale=(1, 1, 1) texture=yellowStar", stars);
+		Assert.Contains("tag=ArmorStar active=True position=(0, 0, 0) angles=(0, 0, 0) scale=(1, 1, 1) texture=blackStar", stars);
+		game.Quit();
+
+		game.Saved("healthLevel 1", "restoreLevel 2", "armorLevel 1");
+		game.Start("MainMenu");
+		Assert.Contains("HealthUI: 200", game.Do("tick", "click PlayButton", "tick", "show"));
+		game.Until("HealthUI", "text=\"195\"", 400);
+		game.Do("fire", "tick 10", "hit Zombie01(Clone)", "fire", "tick 10", "hit Zombie01(Clone)", "fire", "tick 10", "hit Zombie01(Clone)", "fire", "tick 10");
+		Assert.Contains("HealthUI: 190", game.Do("show"));
+		Assert.Contains("HealthUI: 200", game.Do("hit Zombie01(Clone)", "tick", "show"));
 	}
 }
