@@ -95,11 +95,16 @@ namespace UnityEngine
 			Settle();
 		}
 
-		// Calls the message on each script of the object that has a method of that name, public or not.
+		// Calls the message on each script of the object that has a method of that name, public or not;
+		// a script that has not started yet starts first.
 		public static void Send(GameObject gameObject, string message, params object[] args)
 		{
 			foreach (MonoBehaviour behaviour in gameObject.components.OfType<MonoBehaviour>().ToList())
 			{
+				if (started.Add(behaviour))
+				{
+					Send(behaviour, "Start");
+				}
 				Send(behaviour, message, args);
 			}
 		}

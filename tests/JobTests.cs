@@ -214,4 +214,94 @@ public class JobTests
 		Assert.Contains("HealthUI: 190", game.Do("show"));
 		Assert.Contains("HealthUI: 200", game.Do("hit Zombie01(Clone)", "tick", "show"));
 	}
+
+	[Fact]
+	public void ShootingFiresReloadsAndSwitchesGuns()
+	{
+		using Game game = new Game();
+		game.Saved("gunBought03Boolean 1", "gunNumber 3");
+		game.Start("MainMenu");
+		game.Do("tick", "click PlayButton", "tick", "fire 20", "tick 20");
+		Assert.Contains("text=\"26\"", game.Show("Ammo"));
+		string gun = game.Show("Gun");
+		Assert.Contains("clip=gunSound3", gun);
+		Assert.DoesNotContain("angles=(0, 0, 0)", gun);
+		Assert.Contains("position=(0.478, 0.5, 0)", game.Show("CrosshairLeft"));
+		Assert.Contains("active=True", game.Do("fire", "tick", "show MuzzleFlash3"));
+		Assert.Contains("position=(0.49", game.Do("tick 100", "show CrosshairLeft"));
+		Assert.Contains("active=False", game.Show("MuzzleFlash3"));
+		Assert.Contains("text=\"25\"", game.Do("key r", "tick 49", "show Ammo"));
+		Assert.Contains("text=\"30\"", game.Do("tick", "show Ammo"));
+		Assert.Contains("text=\"0\"", game.Do("fire 150", "tick 150", "show Ammo"));
+		Assert.Contains("text=\"30\"", game.Do("tick 100", "show Ammo"));
+		Assert.Contains("text=\"10\"", game.Do("key 1", "tick", "show Ammo"));
+		Assert.Contains("active=True", game.Show("Beats_1911"));
+		Assert.Contains("active=False", game.Show("AK_47"));
+		Assert.Contains("text=\"9\"", game.Do("fire 30", "tick 30", "show Ammo"));
+		Assert.Contains("text=\"9\"", game.Do("key 2", "tick", "show Ammo"));
+		Assert.Contains("text=\"30\"", game.Do("key 3", "tick", "show Ammo"));
+	}
+
+	[Fact]
+	public void ZombiesChaseBiteAreHurtAndDie()
+	{
+		using Game game = new Game();
+		game.Start("Level2");
+		string zombie = game.Do("tick 10", "fire", "tick", "show Zombie01(Clone)");
+		Assert.Equal(4, Count(zombie, "Zombie01(Clone)"));
+		Assert.Contains("40\nZombie01(Clone)\n", game.Do("hit Zombie01(Clone)"));
+		Assert.True(Distance(game.Do("tick 30", "show Zombie01(Clone)")) > Distance(zombie));
+		game.Until("HealthUI", "text=\"90\"", 400);
+		Assert.Equal(1, Count(game.Do("show Blood(Clone)"), "Blood(Clone)"));
+		game.Until("HealthUI", "text=\"80\"", 100);
+		Assert.Equal(2, Count(game.Do("show Blood(Clone)"), "Blood(Clone)"));
+		Assert.Equal(1, Count(game.Do("tick 25", "show Blood(Clone)"), "Blood(Clone)"));
+		Assert.Contains("10\nZombie01(Clone)\n", game.Do("fire 15", "tick 15", "hit Zombie01(Clone)", "hit Zombie01(Clone)", "hit Zombie01(Clone)"));
+		string shown = game.Do("tick 2", "show");
+		Assert.Contains("MoneyUI: 100$", shown);
+		Assert.Contains("KilledUI: 1", shown);
+		Assert.Contains("Die=True", game.Show("Zombie01(Clone)"));
+		Assert.Equal(4, Count(game.Do("tick 97", "show Zombie01(Clone)"), "Zombie01(Clone)"));
+		Assert.Equal(3, Count(game.Do("tick 2", "show Zombie01(Clone)"), "Zombie01(Clone)"));
+	}
+
+	// Shoots that many zombies of the name dead, one after the other, and waits for each body to go.
+	private static void Kill(Game game, string name, int count)
+	{
+		for (int i = 0; i < count; i++)
+		{
+			for (int shot = 0; shot < 50 && !game.Show(name).Contains("Die=True"); shot++)
+			{
+				game.Do("fire 5", "tick 5", "hit " + name);
+			}
+			Assert.Contains("Die=True", game.Do("show " + name));
+			game.Do("tick 101");
+		}
+	}
+
+	[Fact]
+	public void WavesClearAndTheShotSignPicksTheWay()
+	{
+		using Game game = new Game();
+		game.Saved("armorLevel 5", "gunBought03Boolean 1", "gunNumber 3", "gun3Level 5");
+		game.Start("MainMenu");
+		game.Do("tick", "click PlayButton", "tick");
+		Kill(game, "Zombie01(Clone)", 4);
+		Assert.Contains("position=(8, 0, 0)", game.Do("tick 400", "show Player"));
+		Assert.Equal(2, Count(game.Do("show Zombie02(Clone)"), "Zombie02(Clone)"));
+		Kill(game, "Zombie01(Clone)", 4);
+		Kill(game, "Zombie02(Clone)", 2);
+		Assert.Contains("position=(10, 0, 0)", game.Do("tick 400", "show Player"));
+		Kill(game, "Zombie01(Clone)", 4);
+		Kill(game, "Zombie02(Clone)", 4);
+		Assert.Contains("position=(4, 0, 2)", game.Do("tick 400", "show Player"));
+		game.Do("fire 5", "tick 5", "hit WayOnRight");
+		Kill(game, "Zombie01(Clone)", 4);
+		Kill(game, "Zombie02(Clone)", 2);
+		Kill(game, "Zombie03(Clone)", 2);
+		Assert.Contains("active=True", game.Show("Way01"));
+		Assert.Contains("position=(4, 0, 2)", game.Do("tick 400", "show Player"));
+		game.Do("fire 5", "tick 5", "hit WayOnLeft");
+		Assert.Contains("position=(8, 0, 2)", game.Do("tick 400", "show Player"));
+	}
 }
