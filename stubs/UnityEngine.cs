@@ -423,7 +423,7 @@ namespace UnityEngine
 		public static string loadedLevelName { get; internal set; }
 
 		// The address of the running program: the page that the web player would be on.
-		public static string absoluteURL { get { return new Uri(System.Reflection.Assembly.GetEntryAssembly().Location).AbsoluteUri; } }
+		public static string absoluteURL { get { return "file://" + Assembly.GetEntryAssembly().Location; } }
 
 		public static void LoadLevel(string name)
 		{

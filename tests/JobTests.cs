@@ -304,4 +304,42 @@ public class JobTests
 		game.Do("fire 5", "tick 5", "hit WayOnLeft");
 		Assert.Contains("position=(8, 0, 2)", game.Do("tick 400", "show Player"));
 	}
+
+	[Fact]
+	public void HudFollowsTheGame()
+	{
+		using Game game = new Game();
+		game.Start("Level2");
+		Assert.Contains("HealthBar: HealthBar width=270", game.Do("tick", "show"));
+		game.Until("HealthUI", "text=\"90\"", 400);
+		Assert.Contains("HealthBar: HealthBar width=243", game.Do("tick 27", "show"));
+		game.Quit();
+
+		game.Start("GameOver");
+		Assert.Contains("DeadScreen: DeadScreen alpha=0.005", game.Do("tick", "show"));
+		Assert.Contains("DeadScreen: DeadScreen alpha=0.05", game.Do("tick 9", "show"));
+	}
+
+	[Fact]
+	public void RunningOutOfHealthEndsTheGameAndKeepsTheBestKills()
+	{
+		using Game game = new Game();
+		game.Start("Level2");
+		game.Do("tick 10", "fire 20", "tick 20", "hit Zombie01(Clone)", "hit Zombie01(Clone)", "hit Zombie01(Clone)", "hit Zombie01(Clone)");
+		string shown = game.Do("tick 1000", "show");
+		Assert.Contains("GameOver timeScale=1", shown);
+		Assert.Contains("KilledUI: 1", shown);
+		Assert.Contains("BestKilledUI: 1", shown);
+		shown = game.Do("click PlayButton", "tick", "show");
+		Assert.Contains("HealthUI: 100", shown);
+		Assert.Contains("KilledUI: 0", shown);
+		shown = game.Do("tick 1000", "show");
+		Assert.Contains("GameOver timeScale=1", shown);
+		Assert.Contains("KilledUI: 0", shown);
+		Assert.Contains("BestKilledUI: 1", shown);
+		game.Quit();
+
+		game.Start("MainMenu");
+		Assert.Contains("BestKilledUI: 1", game.Do("tick", "click RankButton", "tick", "show"));
+	}
 }
