@@ -14,9 +14,9 @@ namespace UnityEngine
 
 		public static List<GameObject> instantiated = new List<GameObject>();
 
-		public static Dictionary<GameObject, float> doomed = new Dictionary<GameObject, float>();
+		internal static Dictionary<GameObject, float> doomed = new Dictionary<GameObject, float>();
 
-		public static float gameTime;
+		internal static float gameTime;
 
 		public static HashSet<string> keys = new HashSet<string>();
 
@@ -24,7 +24,7 @@ namespace UnityEngine
 
 		public static bool mouseDown;
 
-		public static string pendingLevel;
+		internal static string pendingLevel;
 
 		// Builds the objects of the named scene; set by the host.
 		public static Action<string> build;
