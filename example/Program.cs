@@ -135,6 +135,7 @@ while ((line = Console.ReadLine()) != null)
 		Console.WriteLine("unknown command: " + line.Trim() + " (tick [N], click NAME, key K, fire [N], hit NAME, show [NAME])");
 	}
 }
+// The prefs are written when the player quits, as Unity does.
 PlayerPrefs.Save();
 return 0;
 
