@@ -54,7 +54,7 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj, float t)
 		{
-			GameObject gameObject = obj as GameObject ?? ((Component)obj).gameObject;
+			GameObject gameObject = (GameObject)obj;
 			float time = Engine.gameTime + t;
 			if (!Engine.doomed.TryGetValue(gameObject, out float earlier) || time < earlier)
 			{
