@@ -53,6 +53,7 @@ public class JobTests
 		Assert.Contains("MainMenu timeScale=0", game.Do("show"));
 		game.Do("click CancelButton");
 		Assert.Contains("position=(0, 2, 1)", game.Show("InstructionBoard"));
+		Assert.Contains("MainMenu timeScale=1", game.Do("show"));
 	}
 
 	[Fact]
@@ -250,7 +251,10 @@ public class JobTests
 		string zombie = game.Do("tick 10", "fire", "tick", "show Zombie01(Clone)");
 		Assert.Equal(4, Count(zombie, "Zombie01(Clone)"));
 		Assert.Contains("40\nZombie01(Clone)\n", game.Do("hit Zombie01(Clone)"));
-		Assert.True(Distance(game.Do("tick 30", "show Zombie01(Clone)")) > Distance(zombie));
+		Assert.Contains("Zombie01(Clone)=True", game.Show("Zombie01(Clone)"));
+		string walked = game.Do("tick 30", "show Zombie01(Clone)");
+		Assert.True(Distance(walked) > Distance(zombie));
+		Assert.Contains("Zombie01(Clone)=False", walked);
 		game.Until("HealthUI", "text=\"90\"", 400);
 		Assert.Equal(1, Count(game.Do("show Blood(Clone)"), "Blood(Clone)"));
 		game.Until("HealthUI", "text=\"80\"", 100);

@@ -13,7 +13,10 @@ public class Zombie : UnityEngine.MonoBehaviour {
     }
     
     public virtual void Update() {
-        if (_count > 0) _count--;
+        if (_count > 0) {
+            _count--;
+            if (_count == 0) anim.SetBool(boolname, false);
+        }
     }
     
     public virtual void OnCollisionEnter(Collision Bullet) {
