@@ -10,8 +10,7 @@ public class ToGameOver : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool die = GlobalVar.Die;
-		if (die)
+		if (GlobalVar.Die)
 		{
 			if (GlobalVar.Killed > GlobalVar.BestKilled)
 			{

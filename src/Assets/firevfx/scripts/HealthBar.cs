@@ -16,19 +16,19 @@ public class HealthBar : UnityEngine.MonoBehaviour {
         
         if (health >= 0) {
             if (guiTexture.pixelInset.width > 270 * healthPercent / 100) {
-                var tempVar = guiTexture.pixelInset;
-                tempVar.width -= 1;
-                guiTexture.pixelInset = tempVar;
+                var inset = guiTexture.pixelInset;
+                inset.width -= 1;
+                guiTexture.pixelInset = inset;
             } else if (guiTexture.pixelInset.width < 270 * healthPercent / 100) {
-                var tempVar2 = guiTexture.pixelInset;
-                tempVar2.width += 1;
-                guiTexture.pixelInset = tempVar2;
+                var inset = guiTexture.pixelInset;
+                inset.width += 1;
+                guiTexture.pixelInset = inset;
             }
         } else {
             if (guiTexture.pixelInset.width > 0) {
-                var tempVar3 = guiTexture.pixelInset;
-                tempVar3.width -= 1;
-                guiTexture.pixelInset = tempVar3;
+                var inset = guiTexture.pixelInset;
+                inset.width -= 1;
+                guiTexture.pixelInset = inset;
             }
         }
     }

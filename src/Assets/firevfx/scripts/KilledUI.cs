@@ -9,11 +9,10 @@ public class KilledUI : UnityEngine.MonoBehaviour {
     public virtual void Start() {
         SceneName = Application.loadedLevelName;
         
-        string switchVariable = SceneName;
-        if (switchVariable == "Level2") {
+        if (SceneName == "Level2") {
             GlobalVar.Killed = 0;
             guiText.material.color = Color.black;
-        } else if (switchVariable == "GameOver") {
+        } else if (SceneName == "GameOver") {
             guiText.material.color = Color.white;
         }
     }

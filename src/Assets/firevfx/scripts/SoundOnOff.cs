@@ -10,11 +10,9 @@ public class SoundOnOff : UnityEngine.MonoBehaviour {
     }
     
     public virtual void Update() {
-        bool tempVar = true;
-        bool switchVariable = GlobalVar.SoundOn;
-        if (switchVariable == tempVar) {
+        if (GlobalVar.SoundOn) {
             guiTexture.texture = soundOn;
-        } else if (switchVariable == false) {
+        } else {
             guiTexture.texture = soundOff;
         }
         
