@@ -31,71 +31,70 @@ public class EnemyMove : UnityEngine.MonoBehaviour {
         target = GameObject.FindWithTag("Player");
         transform.position = new Vector3(transform.position.x, target.transform.position.y, transform.position.z);
         
-        string switchVariable = gameObject.name;
-        if (switchVariable == "Zombie01(Clone)") {
+        if (gameObject.name == "Zombie01(Clone)") {
             Health = 40;
             MoveSpeed = 10;
             Damage = 10;
             Range = (int)attackRange;
             HitDelay = 100;
             MoneyEarned = 100;
-        } else if (switchVariable == "Zombie02(Clone)") {
+        } else if (gameObject.name == "Zombie02(Clone)") {
             Health = 30;
             MoveSpeed = 15;
             Damage = 15;
             Range = (int)attackRange;
             HitDelay = 75;
             MoneyEarned = 150;
-        } else if (switchVariable == "Zombie03(Clone)") {
+        } else if (gameObject.name == "Zombie03(Clone)") {
             Health = 80;
             MoveSpeed = 15;
             Damage = 20;
             Range = (int)attackRange;
             HitDelay = 75;
             MoneyEarned = 200;
-        } else if (switchVariable == "Zombie04(Clone)") {
+        } else if (gameObject.name == "Zombie04(Clone)") {
             Health = 60;
             MoveSpeed = 20;
             Damage = 30;
             Range = (int)attackRange;
             HitDelay = 50;
             MoneyEarned = 250;
-        } else if (switchVariable == "Zombie05(Clone)") {
+        } else if (gameObject.name == "Zombie05(Clone)") {
             Health = 150;
             MoveSpeed = 20;
             Damage = 40;
             Range = (int)attackRange;
             HitDelay = 50;
             MoneyEarned = 300;
-        } else if (switchVariable == "Zombie06(Clone)") {
+        } else if (gameObject.name == "Zombie06(Clone)") {
             Health = 120;
             MoveSpeed = 25;
             Damage = 55;
             Range = (int)attackRange;
             HitDelay = 30;
             MoneyEarned = 400;
-        } else if (switchVariable == "Zombie07(Clone)") {
+        } else if (gameObject.name == "Zombie07(Clone)") {
             Health = 250;
             MoveSpeed = 25;
             Damage = 70;
             Range = (int)attackRange;
             HitDelay = 30;
             MoneyEarned = 400;
-        } else if (switchVariable == "Zombie08(Clone)") {
+        } else if (gameObject.name == "Zombie08(Clone)") {
             Health = 200;
             MoveSpeed = 30;
             Damage = 90;
             Range = (int)attackRange;
             HitDelay = 30;
             MoneyEarned = 400;
-        } else if (switchVariable == "Zombie09(Clone)") {
+        } else if (gameObject.name == "Zombie09(Clone)") {
             Health = 400;
             MoveSpeed = 30;
             Damage = 115;
             Range = (int)attackRange;
             HitDelay = 30;
             MoneyEarned = 400;
-        } else if (switchVariable == "Zombie010(Clone)") {
+        } else if (gameObject.name == "Zombie010(Clone)") {
             Health = 300;
             MoveSpeed = 35;
             Damage = 150;
@@ -106,8 +105,7 @@ public class EnemyMove : UnityEngine.MonoBehaviour {
         
         if (GlobalVar.turn > 24) Health += (GlobalVar.turn - 24) * 100;
         
-        int switchVariable2 = GlobalVar.gunNumber;
-        if (switchVariable2 == 1) nockback = 0; else if (switchVariable2 == 2) nockback = 0; else if (switchVariable2 == 3) nockback = -10; else if (switchVariable2 == 4) nockback = -20; else if (switchVariable2 == 5) nockback = -50;
+        if (GlobalVar.gunNumber == 1) nockback = 0; else if (GlobalVar.gunNumber == 2) nockback = 0; else if (GlobalVar.gunNumber == 3) nockback = -10; else if (GlobalVar.gunNumber == 4) nockback = -20; else if (GlobalVar.gunNumber == 5) nockback = -50;
         
         anim = gameObject.GetComponent<Animator>();
     }
