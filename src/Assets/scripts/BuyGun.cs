@@ -27,11 +27,7 @@ public class BuyGun : MonoBehaviour {
 	public void FixedUpdate () 
 	{
 
-		bool itt = true;									//Хитрость,
-			
-		int Glob = GlobalVar.gunStoreNumber;				//Покупаемое оружие
-		
-		if (Glob == 1)										//обработка нажатия
+		if (GlobalVar.gunStoreNumber == 1)				//Покупаемое оружие, обработка нажатия
 		{
 			thisnumber = 1;
 			
@@ -40,7 +36,7 @@ public class BuyGun : MonoBehaviour {
 			canEquip = GlobalVar.gunCanEquip01;
 			equiped = GlobalVar.gunEquiped01;
 		}
-		else if (Glob == 2)
+		else if (GlobalVar.gunStoreNumber == 2)
 		{
 			thisnumber = 2;
 			
@@ -49,7 +45,7 @@ public class BuyGun : MonoBehaviour {
 			canEquip = GlobalVar.gunCanEquip02;
 			equiped = GlobalVar.gunEquiped02;
 		}
-		else if (Glob == 3)
+		else if (GlobalVar.gunStoreNumber == 3)
 		{
 			thisnumber = 3;
 			
@@ -58,7 +54,7 @@ public class BuyGun : MonoBehaviour {
 			canEquip = GlobalVar.gunCanEquip03;
 			equiped = GlobalVar.gunEquiped03;
 		}
-		else if (Glob == 4)
+		else if (GlobalVar.gunStoreNumber == 4)
 		{
 			thisnumber = 4;
 			
@@ -67,7 +63,7 @@ public class BuyGun : MonoBehaviour {
 			canEquip = GlobalVar.gunCanEquip04;
 			equiped = GlobalVar.gunEquiped04;
 		}
-		else if (Glob == 5)
+		else if (GlobalVar.gunStoreNumber == 5)
 		{
 			thisnumber = 5;
 			
@@ -92,10 +88,8 @@ public class BuyGun : MonoBehaviour {
 			else if (canBuy && !bought)														guiTexture.texture = BuyGreen;			//"Buy" can
 			else if ( bought && !equiped )
 				{
-						bool i = canEquip;
-					
-			if (!i)																			guiTexture.texture = EquipGrey;			//"Equip" cannot
-					else if ( i == itt )													guiTexture.texture = EquipGreen;		//"Equip" can
+			if (!canEquip)																			guiTexture.texture = EquipGrey;			//"Equip" cannot
+					else if (canEquip)													guiTexture.texture = EquipGreen;		//"Equip" can
 			}
 
 		if (equiped)																			guiTexture.texture = Equiped2D;			//"Equiped"
@@ -122,8 +116,7 @@ public class BuyGun : MonoBehaviour {
 			PlayerPrefs.SetInt("gunNumber", thisnumber);
 		}
 
-			int number = thisnumber;
-			if (number == 1)
+			if (thisnumber == 1)
 			{
 				GlobalVar.gunBought01 = bought;
 
@@ -133,7 +126,7 @@ public class BuyGun : MonoBehaviour {
 				if (bought)			PlayerPrefs.SetInt("gunBought01Boolean", 1);					//Запись купленного оружия
 				else				PlayerPrefs.SetInt("gunBought01Boolean", 0);
 			}
-			else if (number == 2)
+			else if (thisnumber == 2)
 			{
 				GlobalVar.gunBought02 = bought;
 				
@@ -143,7 +136,7 @@ public class BuyGun : MonoBehaviour {
 				if (bought)			PlayerPrefs.SetInt("gunBought02Boolean", 1);					//Запись купленного оружия
 				else				PlayerPrefs.SetInt("gunBought02Boolean", 0);
 			}
-			else if (number == 3)
+			else if (thisnumber == 3)
 			{
 				GlobalVar.gunBought03 = bought;
 				
@@ -153,7 +146,7 @@ public class BuyGun : MonoBehaviour {
 				if (bought)			PlayerPrefs.SetInt("gunBought03Boolean", 1);					//Запись купленного оружия
 				else				PlayerPrefs.SetInt("gunBought03Boolean", 0);
 			}
-			else if (number == 4)
+			else if (thisnumber == 4)
 			{
 				GlobalVar.gunBought04 = bought;
 				
@@ -163,7 +156,7 @@ public class BuyGun : MonoBehaviour {
 				if (bought)			PlayerPrefs.SetInt("gunBought04Boolean", 1);					//Запись купленного оружия
 				else				PlayerPrefs.SetInt("gunBought04Boolean", 0);
 			}
-			else if (number == 5)
+			else if (thisnumber == 5)
 			{
 				GlobalVar.gunBought05 = bought;
 				

@@ -15,23 +15,21 @@ public class CostGuns : MonoBehaviour {
 
 	public void FixedUpdate ()
 	{
-		int num = GlobalVar.gunStoreNumber;						//Что нажато в магазине 
-		
-		if (num == 1)											//Обработка нажатого
+		if (GlobalVar.gunStoreNumber == 1)						//Обработка нажатого в магазине
 		{
 			cost = GlobalVar.costGun1;
 			bought = GlobalVar.gunBought01;
 
 			gunName.text = "Beats_1911";
 		}
-		else if (num == 2)
+		else if (GlobalVar.gunStoreNumber == 2)
 		{
 			cost = GlobalVar.costGun2;
 			bought = GlobalVar.gunBought02;
 
 			gunName.text = "Colt_45";
 		}
-		else if (num == 3)
+		else if (GlobalVar.gunStoreNumber == 3)
 		{
 			cost = GlobalVar.costGun3;
 			bought = GlobalVar.gunBought03;
@@ -39,14 +37,14 @@ public class CostGuns : MonoBehaviour {
 			gunName.text = "AK_47";
 
 		}
-		else if (num == 4)
+		else if (GlobalVar.gunStoreNumber == 4)
 		{
 			cost = GlobalVar.costGun4;
 			bought = GlobalVar.gunBought04;
 
 			gunName.text = "Shootgun";
 		}
-		else if (num == 5)
+		else if (GlobalVar.gunStoreNumber == 5)
 		{
 			cost = GlobalVar.costGun5;
 			bought = GlobalVar.gunBought05;

@@ -35,33 +35,32 @@ public class CostUpCharacter : MonoBehaviour {
 			realCost = GlobalVar.armorUpCost;
 		}
 		
-			int num = level;
-			if (num == 0)
+			if (level == 0)
 			{
 				cost = 5000;
 				guiText.text = "" + cost + "$";
 			}
-			else if (num == 1)
+			else if (level == 1)
 			{
 				cost = 10000;
 				guiText.text = "" + cost + "$";
 			}
-			else if (num == 2)
+			else if (level == 2)
 			{
 				cost = 20000;
 				guiText.text = "" + cost + "$";
 			}
-			else if (num == 3)
+			else if (level == 3)
 			{
 				cost = 30000;
 				guiText.text = "" + cost + "$";
 			}
-			else if (num == 4)
+			else if (level == 4)
 			{
 				cost = 45000;											//Стоимость и обработка уровней
 				guiText.text = "" + cost + "$";
 			}
-			else if (num == 5)
+			else if (level == 5)
 			{
 				guiText.text = "Level max";
 			}

@@ -23,9 +23,7 @@ public class CostUpGun : MonoBehaviour {
 
 		assss = GlobalVar.gunBought01;
 
-		int num = GlobalVar.gunStoreNumber;							//Нажатое оружие
-		
-		if (num == 1)												//Обработка нажатого
+		if (GlobalVar.gunStoreNumber == 1)							//Обработка нажатого оружия
 		{
 			thisnumber = 1;
 			mainCost = GlobalVar.costGun1;
@@ -33,28 +31,28 @@ public class CostUpGun : MonoBehaviour {
 			bought = GlobalVar.gunBought01;
 
 		}
-		else if (num == 2)
+		else if (GlobalVar.gunStoreNumber == 2)
 		{
 			thisnumber = 2;
 			mainCost = GlobalVar.costGun2;
 			level = GlobalVar.gun2Level;
 			bought = GlobalVar.gunBought02;
 		}
-		else if (num == 3)
+		else if (GlobalVar.gunStoreNumber == 3)
 		{
 			thisnumber = 3;
 			mainCost = GlobalVar.costGun3;
 			level = GlobalVar.gun3Level;
 			bought = GlobalVar.gunBought03;
 		}
-		else if (num == 4)
+		else if (GlobalVar.gunStoreNumber == 4)
 		{
 			thisnumber = 4;
 			mainCost = GlobalVar.costGun4;
 			level = GlobalVar.gun4Level;
 			bought = GlobalVar.gunBought04;
 		}
-		else if (num == 5)
+		else if (GlobalVar.gunStoreNumber == 5)
 		{
 			thisnumber = 5;
 			mainCost = GlobalVar.costGun5;
@@ -85,21 +83,19 @@ public class CostUpGun : MonoBehaviour {
 	public void LateUpdate ()
 	{
 
-		int num = GlobalVar.gunStoreNumber;							//Нажатое оружие
-		
-		if (num == 1)												//Обработка нажатого 
+		if (GlobalVar.gunStoreNumber == 1)							//Обработка нажатого оружия
 			GlobalVar.gun1UpCost = cost;							//(передача стоимости магазину)
 		
-		else if (num == 2)
+		else if (GlobalVar.gunStoreNumber == 2)
 			GlobalVar.gun2UpCost = cost;
 		
-		else if (num == 3)
+		else if (GlobalVar.gunStoreNumber == 3)
 			GlobalVar.gun3UpCost = cost;
 		
-		else if (num == 4)
+		else if (GlobalVar.gunStoreNumber == 4)
 			GlobalVar.gun4UpCost = cost;
 		
-		else if (num == 5)
+		else if (GlobalVar.gunStoreNumber == 5)
 			GlobalVar.gun5UpCost = cost;
 		
 	}

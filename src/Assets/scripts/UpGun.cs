@@ -26,37 +26,35 @@ public class UpGun : MonoBehaviour {
 	public void FixedUpdate () {
 
 
-		int num = GlobalVar.gunStoreNumber;							//Нажатое оружие
-		
-		if (num == 1)												//Обработка нажатого
+		if (GlobalVar.gunStoreNumber == 1)							//Обработка нажатого оружия
 		{
 			thisnumber = 1;
 			bought = GlobalVar.gunBought01;
 			level = GlobalVar.gun1Level;
 			cost = GlobalVar.gun1UpCost;
 		}
-		else if (num == 2)
+		else if (GlobalVar.gunStoreNumber == 2)
 		{
 			thisnumber = 2;
 			bought = GlobalVar.gunBought02;
 			level = GlobalVar.gun2Level;
 			cost = GlobalVar.gun2UpCost;
 		}
-		else if (num == 3)
+		else if (GlobalVar.gunStoreNumber == 3)
 		{
 			thisnumber = 3;
 			bought = GlobalVar.gunBought03;
 			level = GlobalVar.gun3Level;
 			cost = GlobalVar.gun3UpCost;
 		}
-		else if (num == 4)
+		else if (GlobalVar.gunStoreNumber == 4)
 		{
 			thisnumber = 4;
 			bought = GlobalVar.gunBought04;
 			level = GlobalVar.gun4Level;
 			cost = GlobalVar.gun4UpCost;
 		}
-		else if (num == 5)
+		else if (GlobalVar.gunStoreNumber == 5)
 		{
 			thisnumber = 5;
 			bought = GlobalVar.gunBought05;
@@ -100,28 +98,27 @@ public class UpGun : MonoBehaviour {
 			else if (level >= levelMax)											//Если уровень макс
 				Debug.Log("Level is max now");
 			
-			int num = thisnumber;
-			if (num == 1)
+			if (thisnumber == 1)
 			{
 				GlobalVar.gun1Level = level;
 			PlayerPrefs.SetInt("gun1Level", level);										//Сохранение уровня
 			}
-			else if (num == 2)
+			else if (thisnumber == 2)
 			{
 				GlobalVar.gun2Level = level;
 				PlayerPrefs.SetInt("gun2Level", level);										//Сохранение уровня
 			}
-			else if (num == 3)
+			else if (thisnumber == 3)
 			{
 				GlobalVar.gun3Level = level;
 				PlayerPrefs.SetInt("gun3Level", level);										//Сохранение уровня
 			}
-			else if (num == 4)
+			else if (thisnumber == 4)
 			{
 				GlobalVar.gun4Level = level;
 				PlayerPrefs.SetInt("gun4Level", level);										//Сохранение уровня
 			}
-			else if (num == 5)
+			else if (thisnumber == 5)
 			{
 				GlobalVar.gun5Level = level;
 				PlayerPrefs.SetInt("gun5Level", level);										//Сохранение уровня
