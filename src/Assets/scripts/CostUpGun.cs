@@ -12,7 +12,7 @@ public class CostUpGun : MonoBehaviour {
 	public int mainCost;							//Основная стоимость оружия
 	public bool bought;								//Куплено или нет
 	
-	public bool assss;
+	public bool gunBought01;
 
 	public void Start ()
 	{
@@ -21,7 +21,7 @@ public class CostUpGun : MonoBehaviour {
 
 	public void Update () {
 
-		assss = GlobalVar.gunBought01;
+		gunBought01 = GlobalVar.gunBought01;
 
 		if (GlobalVar.gunStoreNumber == 1)							//Обработка нажатого оружия
 		{
