@@ -55,7 +55,7 @@ public class UpCharacter : MonoBehaviour {
 
 		if (bought)
 		{
-			if (level < 5)																						//Показывает кнопку на нужном уровне
+			if (level < levelMax)																						//Показывает кнопку на нужном уровне
 			{
 				if (GlobalVar.money < cost)												guiTexture.texture = plusGrey;				//Изменение цвета кнопки
 				else if (GlobalVar.money >= cost)										guiTexture.texture = plusGreen;				//(серая(неактивная), зеленая(возможно нажать))

@@ -64,7 +64,7 @@ public class UpGun : MonoBehaviour {
 
 		if (bought)
 		{
-			if (level < 5)																						//Показывает кнопку на нужном уровне
+			if (level < levelMax)																						//Показывает кнопку на нужном уровне
 			{
 				if (GlobalVar.money < cost)												guiTexture.texture = plusGrey;				//Изменение цвета кнопки
 				else if (GlobalVar.money >= cost)										guiTexture.texture = plusGreen;				//(серая(неактивная), зеленая(возможно нажать))
