@@ -71,10 +71,9 @@ public class Shooting : MonoBehaviour
 
 	public virtual void Start()
 	{
-		float num = 1.5F;
+		float pistolReloadDelay = 1.5F;
 		this.ReloadDelay = GlobalVar.gunReloadDelay * 50;
-		int gunNumber = GlobalVar.gunNumber;
-		if (gunNumber == 1)
+		if (GlobalVar.gunNumber == 1)
 		{
 			this._bullet = this.bullets[0];
 			this.currentGun = this.gunList[0];
@@ -82,10 +81,10 @@ public class Shooting : MonoBehaviour
 			this.Ammo = 10;
 			GlobalVar.gunFireRate = 0.2F;
 			GlobalVar.gunDamage = 10 + 2 * GlobalVar.gun1Level;
-			GlobalVar.gunReloadDelay = (int)num;
+			GlobalVar.gunReloadDelay = (int)pistolReloadDelay;
 			this.shootingSound = this.gunSound[0];
 		}
-		else if (gunNumber == 2)
+		else if (GlobalVar.gunNumber == 2)
 		{
 			this._bullet = this.bullets[1];
 			this.currentGun = this.gunList[1];
@@ -93,10 +92,10 @@ public class Shooting : MonoBehaviour
 			this.Ammo = 15;
 			GlobalVar.gunFireRate = 0.3F;
 			GlobalVar.gunDamage = 15 + 3 * GlobalVar.gun2Level;
-			GlobalVar.gunReloadDelay = (int)num;
+			GlobalVar.gunReloadDelay = (int)pistolReloadDelay;
 			this.shootingSound = this.gunSound[1];
 		}
-		else if (gunNumber == 3)
+		else if (GlobalVar.gunNumber == 3)
 		{
 			this._bullet = this.bullets[2];
 			this.currentGun = this.gunList[2];
@@ -107,7 +106,7 @@ public class Shooting : MonoBehaviour
 			GlobalVar.gunReloadDelay = 2;
 			this.shootingSound = this.gunSound[2];
 		}
-		else if (gunNumber == 4)
+		else if (GlobalVar.gunNumber == 4)
 		{
 			this._bullet = this.bullets[3];
 			this.currentGun = this.gunList[3];
@@ -118,7 +117,7 @@ public class Shooting : MonoBehaviour
 			GlobalVar.gunReloadDelay = 2;
 			this.shootingSound = this.gunSound[3];
 		}
-		else if (gunNumber == 5)
+		else if (GlobalVar.gunNumber == 5)
 		{
 			this._bullet = this.bullets[4];
 			this.currentGun = this.gunList[4];
@@ -152,7 +151,7 @@ public class Shooting : MonoBehaviour
 		{
 			this.FireDelay--;
 		}
-		if ((float)this.FireDelay < 50F * GlobalVar.gunFireRate / 2f)
+		if (this.FireDelay < 50F * GlobalVar.gunFireRate / 2f)
 		{
 			GlobalVar.isShooting = false;
 		}
@@ -175,9 +174,8 @@ public class Shooting : MonoBehaviour
 					localEulerAngles.x = localEulerAngles.x - 3F;
 					this.currentGun.transform.localEulerAngles = localEulerAngles;
 					this.countFireShock = 10;
-					this.FireDelay = (int)((float)this.FireDelay + 50F * GlobalVar.gunFireRate);
-					Quaternion rotation = base.transform.rotation;
-					global::UnityEngine.Object.Instantiate(this._bullet, base.transform.position, rotation);
+					this.FireDelay = (int)(this.FireDelay + 50F * GlobalVar.gunFireRate);
+					UnityEngine.Object.Instantiate(this._bullet, base.transform.position, base.transform.rotation);
 					GlobalVar.gunAmmo--;
 					if (GlobalVar.gunAmmo > 0)
 					{
@@ -214,9 +212,8 @@ public class Shooting : MonoBehaviour
 					localEulerAngles.x = localEulerAngles.x - 30F;
 					this.currentGun.transform.localEulerAngles = localEulerAngles;
 					this.countFireShock = 10;
-					this.FireDelay = (int)((float)this.FireDelay + 50F * GlobalVar.gunFireRate);
-					Quaternion rotation = base.transform.rotation;
-					global::UnityEngine.Object.Instantiate(this._bullet, base.transform.position, rotation);
+					this.FireDelay = (int)(this.FireDelay + 50F * GlobalVar.gunFireRate);
+					UnityEngine.Object.Instantiate(this._bullet, base.transform.position, base.transform.rotation);
 					GlobalVar.gunAmmo--;
 					if (GlobalVar.gunAmmo > 0)
 					{
@@ -253,9 +250,8 @@ public class Shooting : MonoBehaviour
 					localEulerAngles.x = localEulerAngles.x - 30F;
 					this.currentGun.transform.localEulerAngles = localEulerAngles;
 					this.countFireShock = 10;
-					this.FireDelay = (int)((float)this.FireDelay + 50F * GlobalVar.gunFireRate);
-					Quaternion rotation = base.transform.rotation;
-					global::UnityEngine.Object.Instantiate(this._bullet, base.transform.position, rotation);
+					this.FireDelay = (int)(this.FireDelay + 50F * GlobalVar.gunFireRate);
+					UnityEngine.Object.Instantiate(this._bullet, base.transform.position, base.transform.rotation);
 					GlobalVar.gunAmmo--;
 					if (GlobalVar.gunAmmo > 0)
 					{
@@ -292,9 +288,8 @@ public class Shooting : MonoBehaviour
 					localEulerAngles.x = localEulerAngles.x - 12F;
 					this.currentGun.transform.localEulerAngles = localEulerAngles;
 					this.countFireShock = 10;
-					this.FireDelay = (int)((float)this.FireDelay + 50F * GlobalVar.gunFireRate);
-					Quaternion rotation = base.transform.rotation;
-					global::UnityEngine.Object.Instantiate(this._bullet, base.transform.position, rotation);
+					this.FireDelay = (int)(this.FireDelay + 50F * GlobalVar.gunFireRate);
+					UnityEngine.Object.Instantiate(this._bullet, base.transform.position, base.transform.rotation);
 					GlobalVar.gunAmmo--;
 					if (GlobalVar.gunAmmo > 0)
 					{
@@ -392,9 +387,8 @@ public class Shooting : MonoBehaviour
 
 	public virtual void LateUpdate()
 	{
-		float num = 1.5F;
-		int gunNumber = GlobalVar.gunNumber;
-		if (gunNumber == 1)
+		float pistolReloadDelay = 1.5F;
+		if (GlobalVar.gunNumber == 1)
 		{
 			this.currentAmmo01 = GlobalVar.gunAmmo;
 			this.Ammo = 10;
@@ -403,13 +397,13 @@ public class Shooting : MonoBehaviour
 			this.muzzleFlash = this.muzzleFlashList[0];
 			GlobalVar.gunFireRate = 0.2F;
 			GlobalVar.gunDamage = 10 + 2 * GlobalVar.gun1Level;
-			GlobalVar.gunReloadDelay = (int)num;
+			GlobalVar.gunReloadDelay = (int)pistolReloadDelay;
 			this.shootingSound = this.gunSound[0];
 			this.posZ = this.gunPosZ[0];
 			this.posY = this.gunPosY[0];
 			this.rot = this.gunRotX[0];
 		}
-		else if (gunNumber == 2)
+		else if (GlobalVar.gunNumber == 2)
 		{
 			this.currentAmmo02 = GlobalVar.gunAmmo;
 			this._bullet = this.bullets[1];
@@ -418,13 +412,13 @@ public class Shooting : MonoBehaviour
 			this.Ammo = 15;
 			GlobalVar.gunFireRate = 0.3F;
 			GlobalVar.gunDamage = 15 + 3 * GlobalVar.gun2Level;
-			GlobalVar.gunReloadDelay = (int)num;
+			GlobalVar.gunReloadDelay = (int)pistolReloadDelay;
 			this.shootingSound = this.gunSound[1];
 			this.posZ = this.gunPosZ[1];
 			this.posY = this.gunPosY[1];
 			this.rot = this.gunRotX[1];
 		}
-		else if (gunNumber == 3)
+		else if (GlobalVar.gunNumber == 3)
 		{
 			this.currentAmmo03 = GlobalVar.gunAmmo;
 			this._bullet = this.bullets[2];
@@ -439,7 +433,7 @@ public class Shooting : MonoBehaviour
 			this.posY = this.gunPosY[2];
 			this.rot = this.gunRotX[2];
 		}
-		else if (gunNumber == 4)
+		else if (GlobalVar.gunNumber == 4)
 		{
 			this.currentAmmo04 = GlobalVar.gunAmmo;
 			this._bullet = this.bullets[3];
@@ -454,7 +448,7 @@ public class Shooting : MonoBehaviour
 			this.posY = this.gunPosY[3];
 			this.rot = this.gunRotX[3];
 		}
-		else if (gunNumber == 5)
+		else if (GlobalVar.gunNumber == 5)
 		{
 			this.currentAmmo05 = GlobalVar.gunAmmo;
 			this._bullet = this.bullets[4];
