@@ -144,8 +144,8 @@ public class MoveMove : MonoBehaviour {
 	
 	public virtual void goToNextPoint(){
 		if (Vector3.Distance(transform.position, nextPoint.transform.position) > 0.7f){
-			((NavMeshAgent)GetComponent(typeof(NavMeshAgent))).destination = nextPoint.transform.position;
-			((NavMeshAgent)GetComponent(typeof(NavMeshAgent))).speed = 3;
+			GetComponent<NavMeshAgent>().destination = nextPoint.transform.position;
+			GetComponent<NavMeshAgent>().speed = 3;
 			lastPoint = thisPoint;
 			}
 		else{
