@@ -19,8 +19,7 @@ public class gunCrosshair : MonoBehaviour
 	public virtual void Update()
 	{
 		this.IsShooting = GlobalVar.isShooting;
-		string name = base.name;
-		if (name == "CrosshairLeft")
+		if (base.name == "CrosshairLeft")
 		{
 			if (this.IsShooting)
 			{
@@ -35,7 +34,7 @@ public class gunCrosshair : MonoBehaviour
 				base.transform.position = position;
 			}
 		}
-		else if (name == "CrosshairRight")
+		else if (base.name == "CrosshairRight")
 		{
 			if (this.IsShooting)
 			{
@@ -50,7 +49,7 @@ public class gunCrosshair : MonoBehaviour
 				base.transform.position = position;
 			}
 		}
-		else if (name == "CrosshairUp")
+		else if (base.name == "CrosshairUp")
 		{
 			if (this.IsShooting)
 			{
@@ -65,7 +64,7 @@ public class gunCrosshair : MonoBehaviour
 				base.transform.position = position;
 			}
 		}
-		else if (name == "CrosshairDown")
+		else if (base.name == "CrosshairDown")
 		{
 			if (this.IsShooting)
 			{

@@ -5,18 +5,17 @@ public class DeadScreen : MonoBehaviour {
 
 	public void Start ()
 	{
-		float i = 0;									//Обнуление
-		Color col = guiTexture.color;					//прозрачности
-		col.a = i;
+		Color col = guiTexture.color;					//Обнуление прозрачности
+		col.a = 0;
 		guiTexture.color = col;
 
 	}
 
 	public void Update () {
 
-		float color = guiTexture.color.a + 0.005f;
+		float alpha = guiTexture.color.a + 0.005f;
 		Color col = guiTexture.color;
-		col.a = color;
+		col.a = alpha;
 		guiTexture.color = col;									//Изменение прозрачности
 	}
 }
