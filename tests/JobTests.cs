@@ -11,10 +11,17 @@ public class JobTests
 		return shown.Split('\n').Count(line => line.StartsWith(name + " tag="));
 	}
 
-	private static float Distance(string shown)
+	private static float[] Position(string shown)
 	{
 		Match position = Regex.Match(shown, @"position=\((\S+), (\S+), (\S+)\)");
-		return (float)Math.Sqrt(Enumerable.Range(1, 3).Sum(i => Math.Pow(float.Parse(position.Groups[i].Value), 2)));
+		return Enumerable.Range(1, 3).Select(i => float.Parse(position.Groups[i].Value)).ToArray();
+	}
+
+	// From the origin, or from where the first line shows the object.
+	private static float Distance(string shown, string from = null)
+	{
+		float[] to = Position(shown), origin = from == null ? new float[3] : Position(from);
+		return (float)Math.Sqrt(Enumerable.Range(0, 3).Sum(i => Math.Pow(to[i] - origin[i], 2)));
 	}
 
 	[Fact]
@@ -108,9 +115,10 @@ public class JobTests
 	public void ResetWipesEverythingSaved()
 	{
 		using Game game = new Game();
-		game.Saved("money 1000", "healthLevel 2", "gun1Level 3", "gunBought02Boolean 1", "gunNumber 2");
+		game.Saved("money 1000", "healthLevel 2", "gun1Level 3", "gunBought02Boolean 1", "gunNumber 2", "BestKilled 3");
 		game.Start("Store");
-		game.Do("tick", "click ResetButton", "tick 2");
+		Assert.Contains("MoneyUI: 0$", game.Do("tick", "click ResetButton", "tick 2", "show"));
+		Assert.Contains("BestKilledUI: 0", game.Do("click PlayButton", "tick 1000", "show"));
 		game.Quit();
 		game.Start("Store");
 		string shown = game.Do("tick 2", "show");
@@ -291,8 +299,12 @@ public class JobTests
 		game.Start("MainMenu");
 		game.Do("tick", "click PlayButton", "tick");
 		Kill(game, "Zombie01(Clone)", 4);
-		Assert.Contains("position=(8, 0, 0)", game.Do("tick 400", "show Player"));
-		Assert.Equal(2, Count(game.Do("show Zombie02(Clone)"), "Zombie02(Clone)"));
+		string zombie = game.Do("tick 20", "show Zombie02(Clone)");
+		Assert.Equal(2, Count(zombie, "Zombie02(Clone)"));
+		Assert.Equal(0.3F, Distance(game.Do("tick 10", "show Zombie02(Clone)"), zombie), 2);
+		Assert.Contains("position=(8, 0, 0)", game.Do("tick 370", "show Player"));
+		game.Until("Zombie02(Clone)", "Attack=1 ", 300);
+		Assert.Contains("Attack=75 ", game.Do("tick", "show Zombie02(Clone)").Split('\n')[0]);
 		Kill(game, "Zombie01(Clone)", 4);
 		Kill(game, "Zombie02(Clone)", 2);
 		Assert.Contains("position=(10, 0, 0)", game.Do("tick 400", "show Player"));

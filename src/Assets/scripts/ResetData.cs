@@ -11,6 +11,9 @@ public class ResetData : MonoBehaviour {
 	public void OnMouseDown () {
 		PlayerPrefs.DeleteAll();
 
+		GlobalVar.money = 0;
+		GlobalVar.BestKilled = 0;
+
 		GlobalVar.healthLevel = 0;
 		GlobalVar.restoreLevel = 0;
 		GlobalVar.armorLevel = 0;

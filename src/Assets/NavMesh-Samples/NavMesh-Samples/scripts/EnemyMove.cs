@@ -10,6 +10,7 @@ public class EnemyMove : UnityEngine.MonoBehaviour {
     public int Damage;
     public int Range;
     public int HitDelay;
+    public int HitDelayMax;
     public int MoneyEarned;
     public int hurtDamage;
     public bool ScoreUp;
@@ -103,6 +104,8 @@ public class EnemyMove : UnityEngine.MonoBehaviour {
             MoneyEarned = 400;
         }
         
+        HitDelayMax = HitDelay;
+        
         if (GlobalVar.turn > 24) Health += (GlobalVar.turn - 24) * 100;
         
         if (GlobalVar.gunNumber == 1) nockback = 0; else if (GlobalVar.gunNumber == 2) nockback = 0; else if (GlobalVar.gunNumber == 3) nockback = -10; else if (GlobalVar.gunNumber == 4) nockback = -20; else if (GlobalVar.gunNumber == 5) nockback = -50;
@@ -119,7 +122,7 @@ public class EnemyMove : UnityEngine.MonoBehaviour {
         if (!die) {
             if (Vector3.Distance(transform.position, target.transform.position) > Range && counthurt == 0) {
                 GetComponent<NavMeshAgent>().destination = target.transform.position;
-                GetComponent<NavMeshAgent>().speed = MoveSpeed / 10;
+                GetComponent<NavMeshAgent>().speed = MoveSpeed / 10f;
                 anim.SetBool("Move", true);
             } else if (Vector3.Distance(transform.position, target.transform.position) <= Range) {
                 transform.Translate(Vector3.zero);
@@ -130,7 +133,7 @@ public class EnemyMove : UnityEngine.MonoBehaviour {
                 if (HitDelay == 0) {
                     audio.PlayOneShot(dieSound);
                     audio.PlayOneShot(biteSound);
-                    HitDelay = 100;
+                    HitDelay = HitDelayMax;
                     Instantiate(bloodOverlay, Vector3.zero, Quaternion.identity);
                     if (Damage - GlobalVar.armor > 0) GlobalVar.health -= Damage - GlobalVar.armor;
                     if (GlobalVar.health <= 0) GlobalVar.Die = true;
